@@ -14,7 +14,7 @@ namespace pumpe_station
         /// Convert Zero Datetime turns zero dates from MySQL into DateTime.MinValue, so reading
         /// them does not throw.
         /// </summary>
-        private string connectionString = "Server=db.example;Database=pump_station;Uid=<db-user>;Pwd=<db-password>;Convert Zero Datetime=True;";
+        private string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["pump_station"].ConnectionString;
 
         /// <summary>
         /// Only enabled accounts return a salt. Login does not check the enabled flag, so a
