@@ -5,8 +5,10 @@ set -e
 dir=${PUMP_DB_DIR:-/tmp/pump_station_db}
 sock=$dir/mysqld.sock
 if [ -f "$dir/mysqld.pid" ]; then
-    kill "$(cat "$dir/mysqld.pid")" 2>/dev/null || true
-    while [ -S "$sock" ]; do sleep 0.5; done
+    pid=$(cat "$dir/mysqld.pid")
+    if kill "$pid" 2>/dev/null; then
+        while kill -0 "$pid" 2>/dev/null; do sleep 0.5; done
+    fi
 fi
 rm -rf "$dir"
 mkdir -p "$dir"

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Windows.Forms;
 
 namespace pumpe_station
 {
@@ -28,8 +29,15 @@ namespace pumpe_station
         }
 
         public bool AddNewPump() {
-            // This throws if CheckPump returns no rows.
-            Convert.ToInt32(dal.CheckPump(this).Rows[0][0]);
+            DataTable result = dal.CheckPump(this);
+            if (result == null) { return false; }
+            // A count above zero means the name is already used in this pump group. The user is
+            // told and false is returned.
+            if (Convert.ToInt32(result.Rows[0][0]) > 0) {
+                MessageBox.Show("Pumpe navnet er allerede taget i denne pumpegruppe");
+            } else {
+                return dal.AddNewPump(this);
+            }
             return false;
         }
         public bool EditPump() {
