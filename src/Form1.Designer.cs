@@ -210,6 +210,7 @@ namespace pumpe_station {
             this.dgvPumpGroups.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvPumpGroups.Size = new System.Drawing.Size(250, 544);
             this.dgvPumpGroups.SelectionChanged += new System.EventHandler(this.dgvPumpGroups_SelectionChanged);
+            this.dgvPumpGroups.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.grid_DataBindingComplete);
             // txtSearchPump
             this.txtSearchPump.Location = new System.Drawing.Point(262, 6);
             this.txtSearchPump.Size = new System.Drawing.Size(400, 20);
@@ -235,6 +236,7 @@ namespace pumpe_station {
             this.dgvPumps.Size = new System.Drawing.Size(724, 544);
             this.dgvPumps.SelectionChanged += new System.EventHandler(this.dgvPumps_SelectionChanged);
             this.dgvPumps.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvPumps_CellFormatting);
+            this.dgvPumps.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.grid_DataBindingComplete);
             // colStatusImage
             this.colStatusImage.HeaderText = "Status";
             this.colStatusImage.Name = "statusImage";
@@ -260,6 +262,7 @@ namespace pumpe_station {
             this.dgvStatistic.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvStatistic.Size = new System.Drawing.Size(300, 544);
             this.dgvStatistic.SelectionChanged += new System.EventHandler(this.dgvStatistic_SelectionChanged);
+            this.dgvStatistic.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.grid_DataBindingComplete);
             // dgvStatisticPumps
             this.dgvStatisticPumps.AllowUserToAddRows = false;
             this.dgvStatisticPumps.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
@@ -268,6 +271,7 @@ namespace pumpe_station {
             this.dgvStatisticPumps.ReadOnly = true;
             this.dgvStatisticPumps.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvStatisticPumps.Size = new System.Drawing.Size(674, 544);
+            this.dgvStatisticPumps.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.grid_DataBindingComplete);
             // lstPumpGroups
             this.lstPumpGroups.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
             this.lstPumpGroups.DisplayMember = "pump_group_name";
@@ -284,6 +288,7 @@ namespace pumpe_station {
             this.dgvPumpList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvPumpList.Size = new System.Drawing.Size(774, 400);
             this.dgvPumpList.SelectionChanged += new System.EventHandler(this.dgvPumpList_SelectionChanged);
+            this.dgvPumpList.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.grid_DataBindingComplete);
             // lblPumpName
             this.lblPumpName.AutoSize = true;
             this.lblPumpName.Location = new System.Drawing.Point(212, 415);
@@ -335,6 +340,7 @@ namespace pumpe_station {
             this.dgvUsers.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvUsers.Size = new System.Drawing.Size(600, 570);
             this.dgvUsers.SelectionChanged += new System.EventHandler(this.dgvUsers_SelectionChanged);
+            this.dgvUsers.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.grid_DataBindingComplete);
             // lblFullname
             this.lblFullname.AutoSize = true;
             this.lblFullname.Location = new System.Drawing.Point(620, 9);
@@ -429,6 +435,7 @@ namespace pumpe_station {
             this.dgvGroupList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvGroupList.Size = new System.Drawing.Size(400, 570);
             this.dgvGroupList.SelectionChanged += new System.EventHandler(this.dgvGroupList_SelectionChanged);
+            this.dgvGroupList.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.grid_DataBindingComplete);
             // lblGroupName
             this.lblGroupName.AutoSize = true;
             this.lblGroupName.Location = new System.Drawing.Point(420, 9);

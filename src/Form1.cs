@@ -88,10 +88,14 @@ namespace pumpe_station {
             }
         }
 
-        static void HideColumns(DataGridView dgv, params string[] names) {
-            foreach (string name in names) {
-                if (dgv.Columns.Contains(name)) {
-                    dgv.Columns[name].Visible = false;
+        // The id columns and the sort column are for the program only. A grid on a tab that is not
+        // shown makes its columns when the tab is first shown, so they are hidden once bound.
+        static readonly string[] hiddenColumns = { "id", "imagesort", "user_id", "pump_id", "pump group id" };
+
+        private void grid_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e) {
+            foreach (DataGridViewColumn column in ((DataGridView)sender).Columns) {
+                if (Array.IndexOf(hiddenColumns, column.Name) >= 0) {
+                    column.Visible = false;
                 }
             }
         }
@@ -122,7 +126,6 @@ namespace pumpe_station {
 
         void ShowPumpGroups() {
             dgvPumpGroups.DataSource = pumpHistory.SearchGroupValues(txtSearchGroup.Text);
-            HideColumns(dgvPumpGroups, "id");
         }
 
         private void txtSearchGroup_TextChanged(object sender, EventArgs e) {
@@ -148,7 +151,6 @@ namespace pumpe_station {
                 shown.DefaultView.Sort = "imagesort desc";
             }
             dgvPumps.DataSource = shown;
-            HideColumns(dgvPumps, "id", "imagesort");
         }
 
         private void txtSearchPump_TextChanged(object sender, EventArgs e) {
@@ -236,7 +238,6 @@ namespace pumpe_station {
             statistic.SelectedGroupId = GroupId;
             dgvStatisticPumps.DataSource = null;
             dgvStatistic.DataSource = statistic.GetStatistic();
-            HideColumns(dgvStatistic, "user_id");
             if (dgvStatistic.Columns.Count == 3) {
                 dgvStatistic.Columns[1].HeaderText = "Bruger";
                 dgvStatistic.Columns[2].HeaderText = "Antal";
@@ -248,7 +249,6 @@ namespace pumpe_station {
             if (row != null) {
                 statistic.SelectedUserId = Convert.ToInt32(row["user_id"]);
                 dgvStatisticPumps.DataSource = statistic.GetPumps();
-                HideColumns(dgvStatisticPumps, "id", "pump group id");
             }
         }
 
@@ -271,7 +271,6 @@ namespace pumpe_station {
 
         void LoadPumpList() {
             dgvPumpList.DataSource = pumpGroups.GetPumps();
-            HideColumns(dgvPumpList, "pump_id");
         }
 
         private void dgvPumpList_SelectionChanged(object sender, EventArgs e) {
@@ -317,7 +316,6 @@ namespace pumpe_station {
             users.GroupId = GroupId;
             users.GetUsers();
             dgvUsers.DataSource = users.UsersTable;
-            HideColumns(dgvUsers, "user_id");
         }
 
         private void dgvUsers_SelectionChanged(object sender, EventArgs e) {
