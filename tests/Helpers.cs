@@ -24,11 +24,9 @@ namespace pumpe_station.Tests {
             }
         }
 
-        static int next = Environment.TickCount % 100000;
-
         // A name that no earlier run has used.
         public static string Unique(string prefix) {
-            return prefix + "_" + next++;
+            return prefix + "_" + Guid.NewGuid().ToString("N").Substring(0, 10);
         }
 
         // A new group with one pump group; returns (group id, pump group id).
