@@ -10,10 +10,10 @@ namespace pumpe_station {
             try {
                 // Any failure, such as no row or an unparsable value, falls through to false.
                 string versionNumberOnDb = dal.GetNeededVersionNumber().Rows[0][0].ToString();
-                Convert.ToDouble(versionNumberOnDb);
-                // Both values are compared as numbers in the current culture, so "1.10" counts as
-                // equal to "1.1".
-                if (Convert.ToDouble(versionNumber) >= Convert.ToDouble(versionNumberOnDb)) {
+                new Version(versionNumberOnDb + ".0");
+                // Both values are compared part by part as whole numbers, so "1.10" is newer than
+                // "1.9"; the added ".0" lets a one-part number such as "1" be read as a version.
+                if (new Version(versionNumber + ".0") >= new Version(versionNumberOnDb + ".0")) {
                     return true;
                 } else {
                     // Outdated clients see the update dialog and still get false.

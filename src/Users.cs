@@ -92,7 +92,7 @@ namespace pumpe_station
                             // characters.
                             while (salt.Length < 50)
                             {
-                                salt += symbols.Substring(RandomIndex(1, symbols.Length), 1);
+                                salt += symbols.Substring(RandomIndex(0, symbols.Length), 1);
                             }
 
                             using (var hmac = new HMACSHA256(Encoding.UTF8.GetBytes("HMAC_KEY_PLACEHOLDER")))
@@ -170,7 +170,7 @@ namespace pumpe_station
 
                         while (salt.Length < 50)
                         {
-                            salt += symbols.Substring(RandomIndex(1, symbols.Length), 1);
+                            salt += symbols.Substring(RandomIndex(0, symbols.Length), 1);
                         }
 
                         using (var hmac = new HMACSHA256(Encoding.UTF8.GetBytes("HMAC_KEY_PLACEHOLDER")))

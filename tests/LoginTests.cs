@@ -40,6 +40,16 @@ namespace pumpe_station.Tests {
             Assert.Single(texts);
             Assert.Contains("0", texts[0]);
             Assert.Contains(Form1.VersionNumber, texts[0]);
+
+            // A two-digit minor part is newer than a one-digit one.
+            Db.Scalar("update global_settings set program_version = '1.9'");
+            try {
+                texts = Dialogs.Close(() => result = new Misc().CheckVersionNumber("1.10"));
+            } finally {
+                Db.Scalar("update global_settings set program_version = '1'");
+            }
+            Assert.True(result);
+            Assert.Empty(texts);
         }
     }
 }
