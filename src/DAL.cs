@@ -295,7 +295,7 @@ namespace pumpe_station
             return NonQuery(editPumps);
         }
 
-        public DataTable GetPumpsWithCords(int groupId)
+        public DataTable GetPumpsWithCoords(int groupId)
         {
             var selectCoords = new MySqlCommand("select pump_id, pump_name, latitude, longitude, group_id, pump_group_id from pumps where group_id = @groupId");
             selectCoords.Parameters.AddWithValue("@groupId", groupId);
@@ -324,11 +324,11 @@ namespace pumpe_station
 
         public bool ChangeWash(PumpHistory ph)
         {
-            var changeAcute = new MySqlCommand("update pumps set wash_pump = @washPump where pump_id = @pumpId");
-            changeAcute.Parameters.AddWithValue("@washPump", ph.WashPump);
-            changeAcute.Parameters.AddWithValue("@pumpId", ph.SelectedPumpId);
+            var changeWash = new MySqlCommand("update pumps set wash_pump = @washPump where pump_id = @pumpId");
+            changeWash.Parameters.AddWithValue("@washPump", ph.WashPump);
+            changeWash.Parameters.AddWithValue("@pumpId", ph.SelectedPumpId);
 
-            return NonQuery(changeAcute);
+            return NonQuery(changeWash);
         }
 
         public DataTable GetNeededVersionNumber()
@@ -406,7 +406,7 @@ namespace pumpe_station
         /// </summary>
         private DataTable Query(MySqlCommand command)
         {
-            var p = new DataTable();
+            var table = new DataTable();
 
             try
             {
@@ -417,7 +417,7 @@ namespace pumpe_station
                         command.Connection = conn;
                         conn.Open();
                         MySqlDataAdapter adapter = new MySqlDataAdapter(command);
-                        adapter.Fill(p);
+                        adapter.Fill(table);
                         conn.Close();
                     }
                     catch (System.Exception e)
@@ -433,7 +433,7 @@ namespace pumpe_station
                 return null;
             }
 
-            return p;
+            return table;
         }
 
         /// <summary>

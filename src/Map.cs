@@ -33,7 +33,7 @@ namespace pumpe_station {
         public void LoadMarkers() {
             // Markers are rebuilt from scratch on every load.
             overlay.Markers.Clear();
-            foreach (DataRow dr in dal.GetPumpsWithCords(GroupId).Rows) {
+            foreach (DataRow dr in dal.GetPumpsWithCoords(GroupId).Rows) {
                 string latitude = dr[2].ToString();
                 string longitude = dr[3].ToString();
                 // Rows missing either coordinate get no marker.
@@ -42,7 +42,7 @@ namespace pumpe_station {
                     // locale is.
                     double lat = Convert.ToDouble(latitude, CultureInfo.InvariantCulture);
                     double lng = Convert.ToDouble(longitude, CultureInfo.InvariantCulture);
-                    GMap.NET.WindowsForms.GMapMarker marker = new GMarkerGoogle(
+                    GMapMarker marker = new GMarkerGoogle(
                             new PointLatLng(lat, lng),
                             GMarkerGoogleType.blue);
                     // The tag order is pump id, dr[4], dr[5]. displayMarkerInfo reads index 0 and
@@ -59,17 +59,16 @@ namespace pumpe_station {
             }
         }
 
-        private void displayMarkerInfo(GMap.NET.WindowsForms.GMapMarker marker, MouseEventArgs mea) {
+        private void displayMarkerInfo(GMapMarker marker, MouseEventArgs mea) {
             List<int> lst = (List<int>)marker.Tag;
             int pumpId = lst[0];
-            int pumpGroupid = lst[2];
+            int pumpGroupId = lst[2];
             DataTable result = dal.GetNewestTaskId(pumpId);
             if (result.Rows.Count == 1) {
-                Convert.ToInt32(result.Rows[0][0]);
                 // The group is selected before the pump, so the pump list already holds the pump
                 // being selected.
                 form.MapClickBack();
-                form.SelectPumpGroup(pumpGroupid);
+                form.SelectPumpGroup(pumpGroupId);
                 form.SelectPump(pumpId);
                 form.ChangeFromMapToHistory();
             } else { 
