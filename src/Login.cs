@@ -12,29 +12,29 @@ namespace pumpe_station {
 
 
         public bool login() {
-            DataTable Salt = dal.GetSalt(this);
+            DataTable salt = dal.GetSalt(this);
             // Exactly one salt row is required. Otherwise the user gets the same message as for a
             // wrong password.
-            if (Salt.Rows.Count == 1) { 
+            if (salt.Rows.Count == 1) { 
                 // The salt is appended to the password, which is then HMAC-SHA256 hashed with a
                 // fixed key and Base64 encoded. dal.Login matches on this value, so stored hashes
                 // must be made the same way.
-                Password = Password + Salt.Rows[0][0];
+                Password = Password + salt.Rows[0][0];
                 using (HMACSHA256 hmac = new HMACSHA256(Encoding.UTF8.GetBytes("HMAC_KEY_PLACEHOLDER"))) {
                     Password = Convert.ToBase64String(hmac.ComputeHash(Encoding.UTF8.GetBytes(Password)));
                 }
-                DataTable Users = dal.Login(this);
-                if (Users.Rows.Count > 0) {
+                DataTable user = dal.Login(this);
+                if (user.Rows.Count > 0) {
                     // Access needs column 1 or column 2 to be true. The session fields on Form1
                     // are set only in that case, and columns 0..7 are read by position.
-                    if (Convert.ToBoolean(Users.Rows[0][1]) || Convert.ToBoolean(Users.Rows[0][2])) {
-                        Form1.UserId = Convert.ToInt32(Users.Rows[0][0]);
-                        Form1.Admin = Convert.ToBoolean(Users.Rows[0][2]);
-                        Form1.AdminLite = Convert.ToBoolean(Users.Rows[0][3]);
-                        Form1.LocalAdmin = Convert.ToBoolean(Users.Rows[0][4]);
-                        Form1.Worker = Convert.ToBoolean(Users.Rows[0][5]);
-                        Form1.Viewer = Convert.ToBoolean(Users.Rows[0][6]);
-                        Form1.GroupId = Convert.ToInt32(Users.Rows[0][7]);
+                    if (Convert.ToBoolean(user.Rows[0][1]) || Convert.ToBoolean(user.Rows[0][2])) {
+                        Form1.UserId = Convert.ToInt32(user.Rows[0][0]);
+                        Form1.Admin = Convert.ToBoolean(user.Rows[0][2]);
+                        Form1.AdminLite = Convert.ToBoolean(user.Rows[0][3]);
+                        Form1.LocalAdmin = Convert.ToBoolean(user.Rows[0][4]);
+                        Form1.Worker = Convert.ToBoolean(user.Rows[0][5]);
+                        Form1.Viewer = Convert.ToBoolean(user.Rows[0][6]);
+                        Form1.GroupId = Convert.ToInt32(user.Rows[0][7]);
                         dal.LogLogin(Form1.UserId);
                         return true;
                     } else {

@@ -63,22 +63,22 @@ namespace pumpe_station {
                 } else if (!Convert.ToBoolean(dr[6])) { 
                     dr[8] = 9;
                 } else {
-                    int id = Convert.ToInt32(dr[5]);
-                    if (id == -2) {
+                    int status = Convert.ToInt32(dr[5]);
+                    if (status == -2) {
                         dr[8] = 1;
-                    } else if (id == -1) {
+                    } else if (status == -1) {
                         dr[8] = 8;
-                    } else if (id == 0) {
+                    } else if (status == 0) {
                         dr[8] = 7;
-                    } else if (id == 1) {
+                    } else if (status == 1) {
                         dr[8] = 6;
-                    } else if (id == 2) {
+                    } else if (status == 2) {
                         dr[8] = 5;
-                    } else if (id == 3) {
+                    } else if (status == 3) {
                         dr[8] = 4;
-                    } else if (id == 4) {
+                    } else if (status == 4) {
                         dr[8] = 3;
-                    } else if (id == 5) {
+                    } else if (status == 5) {
                         dr[8] = 2;
                     }
                 }

@@ -71,8 +71,8 @@ namespace pumpe_station
                 else
                 {
                     // A null table means the lookup failed, so no message is shown here.
-                    DataTable UT = dal.CheckUsername(this);
-                    if (UT == null)
+                    DataTable result = dal.CheckUsername(this);
+                    if (result == null)
                     {
                         return false;
                     }
@@ -80,7 +80,7 @@ namespace pumpe_station
                     {
                         // The first cell holds a count, and any count above zero means the name is
                         // already in use.
-                        if (Convert.ToInt32(UT.Rows[0][0]) > 0)
+                        if (Convert.ToInt32(result.Rows[0][0]) > 0)
                         {
                             MessageBox.Show("Brugernavnet er allerede taget");
                         }
@@ -121,14 +121,14 @@ namespace pumpe_station
             else
             {
                 // Unlike AddNewUser, this has no password length check and never touches Password.
-                DataTable UT = dal.CheckUsernameWithId(this);
-                if (UT == null)
+                DataTable result = dal.CheckUsernameWithId(this);
+                if (result == null)
                 {
                     return false;
                 }
                 else
                 {
-                    if (Convert.ToInt32(UT.Rows[0][0]) > 0)
+                    if (Convert.ToInt32(result.Rows[0][0]) > 0)
                     {
                         MessageBox.Show("Brugernavnet er allerede taget");
                     }
