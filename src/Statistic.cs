@@ -11,12 +11,8 @@ namespace pumpe_station {
 
         public DataTable GetStatistic() {
             // The period is widened to whole days. Start becomes 00:00:00 and End becomes
-            // 23:59:59, so End 3 March 14:20 turns into 3 March 23:59:59. The zero additions do
-            // not change the value.
+            // 23:59:59, so End 3 March 14:20 turns into 3 March 23:59:59.
             Start = Start.Date;
-            Start = Start.AddHours(0);
-            Start = Start.AddMinutes(0);
-            Start = Start.AddSeconds(0);
 
             End = End.Date;
             End = End.AddHours(23);
